@@ -457,10 +457,10 @@ public class GUIScript : MonoBehaviour
         
         List<Texture2D> playerRankArray = new List<Texture2D>();
         UnityScript.Lang.Array isPlayerArray = new UnityScript.Lang.Array();
-        // When several colours share a score, each matching colour adds an icon on every pass over
-        // that score. The list can then grow past four entries, and only the first four are shown.
-        // isPlayerArray gets no entry for -1 scores, so its indices follow the ranked colours, not
-        // the -1 slots.
+        // Each pass ranks the first colour, yellow, green, red, blue, with that score and no rank
+        // yet, so colours on one score take one place each. isPlayerArray gets no entry for -1
+        // scores, so its indices follow the ranked colours, not the -1 slots.
+        bool[] ranked = new bool[4];
         for (int i=3; i>-1; i--)
         {
             int score = scoreArray[i];
@@ -469,23 +469,27 @@ public class GUIScript : MonoBehaviour
                 playerRankArray.Add(iconX);  
             else
             {
-                if ( score == yScore )
+                if ( score == yScore && !ranked[0] )
                 {
+                    ranked[0] = true;
                     playerRankArray.Add(iconYellow);
                     isPlayerArray.Add(GameData.playerAIArray[0]);
                 }
-                if ( score == gScore )
+                else if ( score == gScore && !ranked[1] )
                 {
+                    ranked[1] = true;
                     playerRankArray.Add(iconGreen);
                     isPlayerArray.Add(GameData.playerAIArray[1]);
                 }
-                if ( score == rScore )
+                else if ( score == rScore && !ranked[2] )
                 {
+                    ranked[2] = true;
                     playerRankArray.Add(iconRed);
                     isPlayerArray.Add(GameData.playerAIArray[2]);
                 }
-                if ( score == bScore )
+                else if ( score == bScore && !ranked[3] )
                 {
+                    ranked[3] = true;
                     playerRankArray.Add(iconBlue);
                     isPlayerArray.Add(GameData.playerAIArray[3]); 
                 }

@@ -227,6 +227,9 @@ for( int rr=0; rr<playerStageRanking.Length; rr++) print( "stage rank : " + play
 		REndNum = 0;
 		BEndNum = 0;
 		numOfPlayers = 0;
+		// Only stage 1 has flights; the other stages have none.
+		YJumpIndex = YJumpEndIndex = YJumpPassIndex = GJumpIndex = GJumpEndIndex = GJumpPassIndex = 0;
+		RJumpIndex = RJumpEndIndex = RJumpPassIndex = BJumpIndex = BJumpEndIndex = BJumpPassIndex = 0;
 		
 		playerOrderArray = new Array();
 		playerAIArray = new Array();
@@ -410,8 +413,7 @@ for( int rr=0; rr<playerStageRanking.Length; rr++) print( "stage rank : " + play
 		
 stepBlueArray.Add("End");
 		
-		// Jump and pass indices are set only in this stage; other stages leave whatever values
-		// these statics already hold.
+		// Jump and pass indices are set only in this stage; GameStart clears them for the others.
 		YJumpIndex = 19;
 		YJumpEndIndex = 31;
 		GJumpIndex = 19;

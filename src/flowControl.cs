@@ -95,8 +95,8 @@ public class FlowControl : MonoBehaviour {
 //Yellow
 		if(GameData.playerYStepIndex[0]!=0){
 			GameData.numOfPlayers++;
-			// playerOrderArray holds only seated colours, so its indexes run 0..numOfPlayers-1 and
-			// can fall out of step with playerAIArray when a colour is absent.
+			// playerOrderArray holds only seated colours; playerAIArray holds every colour, so it is
+			// read by the colour (ActivePlayerIsAI), not by playerOrderIndex.
 			GameData.playerOrderArray.Add("yellow");
 			if(GameData.playerYStepIndex[0]==2) GameData.playerAIArray.Add(true);
 			else GameData.playerAIArray.Add(false);
@@ -198,7 +198,7 @@ public class FlowControl : MonoBehaviour {
 		
 		_PointerScript.ShowDicePointer(GameData.activePlayer);
 		//FirstTurn
-		if(object.Equals(GameData.playerAIArray[GameData.playerOrderIndex], true))StartCoroutine(_AlertScript.DisplayAlert("start", GameData.activePlayer, GameData.language));
+		if(ActivePlayerIsAI())StartCoroutine(_AlertScript.DisplayAlert("start", GameData.activePlayer, GameData.language));
 			((GUIBtnSpeed)GameObject.Find("BtnSpeed").GetComponent(typeof(GUIBtnSpeed))).Initial();
 			((GUIBtnViewLock)GameObject.Find("BtnViewLock").GetComponent(typeof(GUIBtnViewLock))).Initial();
 
@@ -269,7 +269,7 @@ public class FlowControl : MonoBehaviour {
 				StartCoroutine(PlayerFinishMove(false, null));
 				
 		}
-		else if( object.Equals(GameData.playerAIArray[GameData.playerOrderIndex], true)){
+		else if( ActivePlayerIsAI()){
 		
 			if(GameData.speed=="normal"  )yield return new WaitForSeconds(1);
 			int _selectedPlayer=AICheck(_playerToMove);
@@ -456,7 +456,7 @@ public int AICheck (Array _moveablePlayerArray)  {
 			if(GameData.speed=="normal") yield return new WaitForSeconds(0.5f);
 			
 			
-			if(object.Equals(GameData.playerAIArray[GameData.playerOrderIndex], true)) {
+			if(ActivePlayerIsAI()) {
 				_DiceScript.RollDice();
 			}
 			else GameData.status="wait dice";
@@ -464,6 +464,13 @@ public int AICheck (Array _moveablePlayerArray)  {
 		UpdatePlayerStepArray();	
 		}
 		
+
+/// <summary>
+/// playerAIArray has one entry per colour, yellow, green, red, blue.
+/// </summary>
+public bool ActivePlayerIsAI () {
+	return object.Equals(GameData.playerAIArray[System.Array.IndexOf(new string[]{"yellow","green","red","blue"}, GameData.activePlayer)], true);
+}
 
 public void RunPlayerFinishMove () {
 			StartCoroutine(PlayerFinishMove(false, null));
