@@ -54,10 +54,11 @@ public static class Program
 				Engine.Hold(new Touch { position = move, deltaPosition = move, phase = TouchPhase.Moved });
 				break;
 			case "pinch/2":
-				// Two fingers 200 pixels apart that spread by the given pixels in this frame.
-				float spread = Number(words[1]);
+				// Two fingers that spread by the given pixels in this frame, from 200 pixels apart
+				// (or further, to come closer).
+				float spread = Number(words[1]), apart = 200 + Math.Max(0, -spread);
 				Engine.Hold(new Touch { phase = TouchPhase.Moved },
-					new Touch { position = new Vector2(200 + spread, 0), deltaPosition = new Vector2(spread, 0), phase = TouchPhase.Moved });
+					new Touch { position = new Vector2(apart + spread, 0), deltaPosition = new Vector2(spread, 0), phase = TouchPhase.Moved });
 				break;
 			default:
 				Console.WriteLine(Commands);

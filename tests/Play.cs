@@ -90,5 +90,11 @@ static class Play
 		Run("wait " + seconds);
 	}
 
+	public static void Near(Vector3 expected, Vector3 actual)
+	{
+		Vector3 d = expected - actual;
+		Assert.True(Vector3.Dot(d, d) < 1e-4, expected + " != " + actual);
+	}
+
 	public static PlayerScript Token(string name) { return Get<PlayerScript>(name); }
 }
