@@ -62,20 +62,19 @@ static class Play
 
 	/// <summary>
 	/// A saved game, opened with Continue: each colour's six slots (who plays it, four step
-	/// indexes, its rank), as HomeScript and GameData save them.
+	/// indexes, its rank), saved as HomeScript saves a new game.
 	/// </summary>
 	public static void Continue(int board, string active, int[] y, int[] g, int[] r, int[] b, params int[] diceFaces)
 	{
 		Boot();
-		PlayerPrefs.SetInt("stage", board);
-		PlayerPrefs.SetString("record", "yes");
-		PlayerPrefs.SetString("activePlayer", active);
-		PlayerPrefsX.SetIntArray("playerYStepIndex", y);
-		PlayerPrefsX.SetIntArray("playerGStepIndex", g);
-		PlayerPrefsX.SetIntArray("playerRStepIndex", r);
-		PlayerPrefsX.SetIntArray("playerBStepIndex", b);
-		PlayerPrefsX.SetIntArray("diceToLaunchArray", diceFaces.Length > 0 ? diceFaces : new[] { 0, 0, 0, 0, 0, 6 });
-		PlayerPrefs.Save();
+		Run("click BtnNew", "click BtnStage" + board);
+		HomeScript.activePlayer = active;
+		HomeScript.playerYStepIndex = y;
+		HomeScript.playerGStepIndex = g;
+		HomeScript.playerRStepIndex = r;
+		HomeScript.playerBStepIndex = b;
+		HomeScript.diceToLaunchArray = diceFaces.Length > 0 ? diceFaces : new[] { 0, 0, 0, 0, 0, 6 };
+		Get<HomeScript>("Scripts").SaveData();
 		Run("click BtnContinue", "wait 1.5");
 		Assert.Equal("Stage" + board, Application.loadedLevelName);
 	}

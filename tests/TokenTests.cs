@@ -38,8 +38,11 @@ public class TokenTests
 	[Fact]
 	public void WalkFollowsTheRouteAndPassesTheTurn()
 	{
-		Board1(new[] { 1, 1, 0, 0, 0, 0 }, new[] { 1, 0, 0, 0, 0, 0 });
+		Board1(new[] { 1, 1, 0, 0, 0, 0 }, new[] { 1, 20, 0, 0, 0, 0 });
 		Play.Roll(3);
+		// Only a token of the colour to play can be picked.
+		Play.Run("click GreenPlayer1", "wait 2");
+		Assert.Equal((20, "wait player choose"), (Play.Token("GreenPlayer1").myStepIndex, GameData.status));
 		Play.Run("click YellowPlayer1", "wait 2");
 		PlayerScript token = Play.Token("YellowPlayer1");
 		Assert.Equal(("move", 4, 3), (token.status, token.myStepIndex, token.myBoardIndex));
