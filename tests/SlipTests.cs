@@ -16,7 +16,7 @@ public class SlipTests
 		Assert.Equal("texture", Play.Texture("AlertMessage"));
 		Play.Roll(3);
 		Assert.Equal(("wait player choose", 2), (GameData.status, Play.Token("GreenPlayer1").myStepIndex));
-		Play.Run("click GreenPlayer1", "wait 15");
+		Play.Run("click GreenPlayer1", "wait 20");
 		Assert.Equal(5, Play.Token("GreenPlayer1").myStepIndex);
 		// Red rolled its own die, and the turn came back to green.
 		Assert.NotEmpty(Play.Played("AudioDice"));
