@@ -399,9 +399,7 @@ namespace UnityEngine
 		/// <summary>Starts the program afresh: an empty scene, and PlayerPrefs read from the file.</summary>
 		public static void Boot()
 		{
-			foreach (GameObject g in scene.ToList()) Remove(g);
-			prefabs.Clear();
-			coroutines.Clear();
+			Clear();
 			level = "";
 			pendingLevel = null;
 			PlayerPrefs.Load();
@@ -423,14 +421,16 @@ namespace UnityEngine
 		{
 			if (pendingLevel != null) Load();
 			clock += FrameTime;
-			foreach (MonoBehaviour b in Behaviours())
+			// Scripts added during the frame start at the next one.
+			List<MonoBehaviour> behaviours = Behaviours();
+			foreach (MonoBehaviour b in behaviours)
 				if (!b.started && Alive(b)) { b.started = true; Send(b, "Start", null); }
-			Each("Update");
+			Each(behaviours, "Update");
 			foreach (Coroutine c in coroutines.ToList())
 				if (!Alive(c.owner)) coroutines.Remove(c);
 				else if (c.Ready()) c.Step();
-			Each("LateUpdate");
-			Each("OnGUI");
+			Each(behaviours, "LateUpdate");
+			Each(behaviours, "OnGUI");
 			touches = new Touch[0];
 		}
 
@@ -456,15 +456,22 @@ namespace UnityEngine
 			Frame();
 		}
 
+		/// <summary>Ends every object of the scene, the prefabs and the coroutines.</summary>
+		static void Clear()
+		{
+			foreach (GameObject g in scene) g.destroyed = true;
+			scene.Clear();
+			prefabs.Clear();
+			coroutines.Clear();
+		}
+
 		static void Load()
 		{
 			string name = pendingLevel;
 			pendingLevel = null;
 			Action build;
 			if (!builders.TryGetValue(name, out build)) { Console.WriteLine("Level '" + name + "' couldn't be loaded"); return; }
-			foreach (GameObject g in scene.ToList()) Remove(g);
-			prefabs.Clear();
-			coroutines.Clear();
+			Clear();
 			level = name;
 			loading = true;
 			try { build(); } finally { loading = false; }
@@ -524,9 +531,9 @@ namespace UnityEngine
 
 		static bool Alive(MonoBehaviour b) { return !b.destroyed && b.gameObject.activeInHierarchy; }
 
-		static void Each(string message)
+		static void Each(List<MonoBehaviour> behaviours, string message)
 		{
-			foreach (MonoBehaviour b in Behaviours()) if (b.started && Alive(b)) Send(b, message, null);
+			foreach (MonoBehaviour b in behaviours) if (b.started && Alive(b)) Send(b, message, null);
 		}
 
 		/// <summary>
