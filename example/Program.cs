@@ -36,18 +36,20 @@ public static class Program
 	{
 		string[] words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return;
-		switch (words[0] + "/" + words.Length)
+		// A NAME is the rest of the line, as in "show Main Camera".
+		string name = string.Join(" ", words.Skip(1));
+		switch (words[0] + "/" + (words[0] == "click" || words[0] == "show" ? Math.Min(words.Length, 2) : words.Length))
 		{
 			case "click/2":
-				GameObject target = GameObject.Find(words[1]);
-				if (target == null) Console.WriteLine("no active object " + words[1]);
+				GameObject target = GameObject.Find(name);
+				if (target == null) Console.WriteLine("no active object " + name);
 				else Engine.Click(target);
 				break;
 			case "wait/2":
 				Engine.Wait(Number(words[1]));
 				break;
 			case "show/2":
-				Show(words[1]);
+				Show(name);
 				break;
 			case "drag/3":
 				Vector2 move = new Vector2(Number(words[1]), Number(words[2]));

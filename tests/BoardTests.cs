@@ -242,6 +242,8 @@ public class BoardTests
 		Play.Near(new Vector3(0, 13, 0), cam.position);
 		Play.Run("drag 0 -300");
 		Assert.True(cam.position.z > 1);
+		Play.Run("show Main Camera");
+		Assert.Contains("Main Camera active=True position=" + cam.position, Play.Out.ToString());
 		Assert.Equal(17, (cam.position - centre).Magnitude(), 3);
 		Play.Run("pinch 3000");
 		Assert.Equal(10, (cam.position - centre).Magnitude(), 3);
