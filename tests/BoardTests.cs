@@ -5,8 +5,6 @@ using Xunit;
 
 public class BoardTests
 {
-	static readonly int[] Absent = new int[6];
-
 	static float Y(string name) { return Play.Find(name).transform.position.y; }
 
 	[Fact]
@@ -67,20 +65,20 @@ public class BoardTests
 		// Yellow, the computer, rolls 2: token 1 can capture green on cell 3 (green's index 43),
 		// token 2 can reach the destination, token 3 could leave home.
 		int[] yellow = { 2, 2, 55, 0, 0, 0 }, green = { 1, 43, 0, 0, 0, 0 };
-		Play.Continue(1, "yellow", yellow, green, Absent, Absent, 0, 2, 0, 0, 0, 0);
+		Play.Continue(1, "yellow", yellow, green, Play.Absent, Play.Absent, 0, 2, 0, 0, 0, 0);
 		GameData.AI = "hard";
 		Play.Roll(2);
 		Assert.Equal(("move", 4), (Play.Token("YellowPlayer1").status, Play.Token("YellowPlayer1").myStepIndex));
 		Assert.Equal("home", Play.Token("GreenPlayer1").status);
 
-		Play.Continue(1, "yellow", yellow, green, Absent, Absent, 0, 2, 0, 0, 0, 0);
+		Play.Continue(1, "yellow", yellow, green, Play.Absent, Play.Absent, 0, 2, 0, 0, 0, 0);
 		GameData.AI = "normal";
 		Play.Roll(2);
 		Assert.Equal("win", Play.Token("YellowPlayer2").status);
 		Assert.Equal(2, Play.Token("YellowPlayer1").myStepIndex);
 
 		// With nothing to finish or jump, normal launches.
-		Play.Continue(1, "yellow", new[] { 2, 2, 0, 0, 0, 0 }, green, Absent, Absent, 0, 0, 0, 0, 0, 6);
+		Play.Continue(1, "yellow", new[] { 2, 2, 0, 0, 0, 0 }, green, Play.Absent, Play.Absent, 0, 0, 0, 0, 0, 6);
 		GameData.AI = "normal";
 		Play.Roll(6);
 		Assert.Equal(1, Play.Token("YellowPlayer2").myStepIndex);
@@ -89,7 +87,7 @@ public class BoardTests
 	[Fact]
 	public void AFinishedColourIsSkipped()
 	{
-		Play.Continue(2, "yellow", new[] { 1, 0, 0, 0, 0, 0 }, new[] { 1, 27, 27, 27, 27, 1 }, new[] { 1, 0, 0, 0, 0, 0 }, Absent);
+		Play.Continue(2, "yellow", new[] { 1, 0, 0, 0, 0, 0 }, new[] { 1, 27, 27, 27, 27, 1 }, new[] { 1, 0, 0, 0, 0, 0 }, Play.Absent);
 		Play.Roll(1);
 		Assert.Equal("red", GameData.activePlayer);
 	}
@@ -98,7 +96,7 @@ public class BoardTests
 	public void GameOverRanksSavesAndContinuesWhileTwoColoursAreUnfinished()
 	{
 		int[] yellow = { 1, 57, 57, 57, 56, 0 };
-		Play.Continue(1, "yellow", yellow, new[] { 2, 10, 0, 0, 0, 0 }, new[] { 2, 0, 0, 0, 0, 0 }, Absent);
+		Play.Continue(1, "yellow", yellow, new[] { 2, 10, 0, 0, 0, 0 }, new[] { 2, 0, 0, 0, 0, 0 }, Play.Absent);
 		Play.Roll(1);
 		Play.Run("click YellowPlayer4", "wait 3");
 		Assert.Equal(0, Y("GameOver"), 3);
@@ -111,7 +109,7 @@ public class BoardTests
 		Assert.Equal("green", GameData.activePlayer);
 
 		// One colour left unfinished: no continuing, only quitting to Home, which shows the rank.
-		Play.Continue(1, "yellow", yellow, new[] { 2, 10, 0, 0, 0, 0 }, Absent, Absent);
+		Play.Continue(1, "yellow", yellow, new[] { 2, 10, 0, 0, 0, 0 }, Play.Absent, Play.Absent);
 		Play.Roll(1);
 		Play.Run("click YellowPlayer4", "wait 3");
 		Assert.Null(Play.Find("BtnCloseMenuGO"));
@@ -256,7 +254,7 @@ public class BoardTests
 	[Fact]
 	public void TheRouteGuideWalksTheCurrentColoursRoute()
 	{
-		Play.Continue(12, "green", Absent, new[] { 1, 0, 0, 0, 0, 0 }, new[] { 1, 0, 0, 0, 0, 0 }, Absent);
+		Play.Continue(12, "green", Play.Absent, new[] { 1, 0, 0, 0, 0, 0 }, new[] { 1, 0, 0, 0, 0, 0 }, Play.Absent);
 		Play.Run("click BtnPathGuide");
 		GameObject orb = Play.Find("PointerPathGuide");
 		Assert.Equal(Play.Find("StepGStart").transform.position, orb.transform.position);

@@ -79,6 +79,9 @@ static class Play
 		Assert.Equal("Stage" + board, Application.loadedLevelName);
 	}
 
+	/// <summary>The six slots of a colour that no one plays.</summary>
+	public static readonly int[] Absent = new int[6];
+
 	public static FlowControl Flow { get { return Get<FlowControl>("Scripts"); } }
 
 	/// <summary>A die face, as DiceScript hands it on once the die has landed, then the wait.</summary>

@@ -5,13 +5,11 @@ using Xunit;
 /// <summary>The three slips of issue 5, each through the start.</summary>
 public class SlipTests
 {
-	static readonly int[] Absent = new int[6];
-
 	[Fact]
 	public void TheComputerPlaysTheTurnsOfItsOwnColourWhenAnEarlierColourIsAbsent()
 	{
 		// Yellow absent, green a player, red the computer.
-		Play.Continue(1, "green", Absent, new[] { 1, 2, 0, 0, 0, 0 }, new[] { 2, 0, 0, 0, 0, 0 }, Absent);
+		Play.Continue(1, "green", Play.Absent, new[] { 1, 2, 0, 0, 0, 0 }, new[] { 2, 0, 0, 0, 0, 0 }, Play.Absent);
 		Play.Run("wait 1");
 		Assert.Equal("texture", Play.Texture("AlertMessage"));
 		Play.Roll(3);
@@ -29,7 +27,7 @@ public class SlipTests
 		Play.Boot();
 		Play.NewGame(1);
 		// Board 2: yellow's index 19 is cell 24, red; its route ends at index 27.
-		Play.Continue(2, "yellow", new[] { 1, 18, 0, 0, 0, 0 }, new[] { 1, 0, 0, 0, 0, 0 }, Absent, Absent);
+		Play.Continue(2, "yellow", new[] { 1, 18, 0, 0, 0, 0 }, new[] { 1, 0, 0, 0, 0, 0 }, Play.Absent, Play.Absent);
 		Play.Roll(1);
 		Play.Run("click YellowPlayer1", "wait 2");
 		PlayerScript token = Play.Token("YellowPlayer1");

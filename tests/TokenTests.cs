@@ -8,11 +8,9 @@ using Xunit;
 /// </summary>
 public class TokenTests
 {
-	static readonly int[] Absent = new int[6];
-
 	static void Board1(int[] yellow, int[] green, int[] red = null)
 	{
-		Play.Continue(1, "yellow", yellow, green, red ?? Absent, Absent);
+		Play.Continue(1, "yellow", yellow, green, red ?? Play.Absent, Play.Absent);
 	}
 
 	[Fact]
