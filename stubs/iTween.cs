@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 using System.Globalization;
-using System.Linq;
 using UnityEngine;
 
 public class iTween : MonoBehaviour
@@ -40,7 +39,7 @@ public class iTween : MonoBehaviour
 	/// <summary>Ends every tween of the object, with no oncomplete.</summary>
 	public static void Stop(GameObject target)
 	{
-		foreach (iTween t in target.components.OfType<iTween>().ToList()) Destroy(t);
+		foreach (Component t in target.GetComponents(typeof(iTween))) Destroy(t);
 	}
 
 	static void Launch(GameObject target, string kind, string method, Hashtable args)
@@ -67,7 +66,7 @@ public class iTween : MonoBehaviour
 	/// <summary>The tween starts once its delay is over, and replaces a running one of its kind.</summary>
 	void Begin()
 	{
-		foreach (iTween t in gameObject.components.OfType<iTween>().ToList())
+		foreach (iTween t in gameObject.GetComponents(typeof(iTween)))
 			if (t != this && t.kind == kind && t.began >= 0) Destroy(t);
 		began = Engine.clock;
 		Transform tr = transform;
