@@ -37,6 +37,7 @@ public class GUIBtnPathGuide : MonoBehaviour
 	public virtual void OnMouseUp ()
 	{
 		if ( !_mouseOnThis ) { return; }
+		_mouseOnThis = false;
 		iTween.MoveTo(gameObject,
 					new Hashtable {
 						{ "x", _ox },

@@ -264,6 +264,15 @@ public class BoardTests
 		Assert.True(orb.activeSelf);
 		Play.Run("wait 2");
 		Assert.False(orb.activeSelf);
+		// Pressed and released with the pointer left on it, then pressed again once the menu is open.
+		GameObject button = Play.Find("BtnPathGuide");
+		button.SendMessage("OnMouseDown", null);
+		button.SendMessage("OnMouseUp", null);
+		Play.Run("wait 5", "click BtnOpenMenu", "wait 1");
+		button.SendMessage("OnMouseDown", null);
+		button.SendMessage("OnMouseUp", null);
+		Play.Run("wait 1");
+		Assert.False(orb.activeSelf);
 	}
 
 	[Fact]
