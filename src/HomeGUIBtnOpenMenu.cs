@@ -39,11 +39,13 @@ public class HomeGUIBtnOpenMenu : MonoBehaviour
 	
 	public void OnMouseUp ()
 	{
-		if (GameData.popupIsOpen)
+		if (GameData.popupIsOpen) {
+			GetComponent<GUITexture>().guiTexture.color = myActive ? colorActive : colorUp;
 			return;
+		}
 		
 		// With the menu open, a release here only acts while the Menu window is active; other
-		// windows or a popup make it do nothing.
+		// windows make it do nothing, and a popup only puts back the tint the press changed.
 		if ( !GameData.menuIsOpen ) {
 			_GUIScript.BtnClicked(name);
 			ChangeActive();

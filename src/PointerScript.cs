@@ -169,8 +169,9 @@ public class PointerScript : MonoBehaviour {
 
 	
 	public virtual IEnumerator CreatePointerPath () {
-		// Stops a guide run still in progress before restarting it.
+		// Stops a guide run still in progress, and its pending close, before restarting it.
 		iTween.Stop (_pointerPath);
+		StopAllCoroutines ();
 		yield return new WaitForSeconds (0.01f);
 		// The guide starts on entry 1, so entry 0 is never visited.
 		_pointerPathIndex = 1;

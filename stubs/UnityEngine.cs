@@ -286,6 +286,7 @@ namespace UnityEngine
 
 		public void StartCoroutine(IEnumerator routine) { Engine.StartCoroutine(this, routine); }
 		public void StartCoroutine_Auto(IEnumerator routine) { Engine.StartCoroutine(this, routine); }
+		public void StopAllCoroutines() { Engine.coroutines.RemoveAll(c => c.owner == this); }
 		public static void print(object message) { Console.WriteLine(message); }
 	}
 
@@ -428,7 +429,7 @@ namespace UnityEngine
 			Each(behaviours, "Update");
 			foreach (Coroutine c in coroutines.ToList())
 				if (!Alive(c.owner)) coroutines.Remove(c);
-				else if (c.Ready()) c.Step();
+				else if (c.Ready() && coroutines.Contains(c)) c.Step();
 			Each(behaviours, "LateUpdate");
 			Each(behaviours, "OnGUI");
 			touches = new Touch[0];
