@@ -64,12 +64,9 @@ public class AlertScript : UnityEngine.MonoBehaviour
     public virtual void Start()
     {
         AlertBoard.SetActive(true);
-        float num = _alertHideY;
-        UnityEngine.Vector3 vector = AlertBoard.transform.position;
-        var num2 = num;
-        vector.y = num2;
-        UnityEngine.Vector3 vector2 = vector;
-        AlertBoard.transform.position = vector2;
+        UnityEngine.Vector3 position = AlertBoard.transform.position;
+        position.y = _alertHideY;
+        AlertBoard.transform.position = position;
     }
 
     /// <summary>
@@ -87,13 +84,9 @@ public class AlertScript : UnityEngine.MonoBehaviour
         yield return new UnityEngine.WaitForSeconds(0.1f);
         // Snaps the board back to the hidden y so every alert slides in from the same start, even
         // if the previous one was cut off mid-move.
-        float num = _alertHideY;
-        UnityEngine.Vector3 vector;
-        UnityEngine.Vector3 vector2 = vector = AlertBoard.transform.position;
-        var num2 = num;
-        vector.y = num2;
-        UnityEngine.Vector3 vector3 = vector;
-        AlertBoard.transform.position = vector3;
+        UnityEngine.Vector3 position = AlertBoard.transform.position;
+        position.y = _alertHideY;
+        AlertBoard.transform.position = position;
         DefinePlayerTexture(player);
         if (msg == "crash")
             if (lang == "english")

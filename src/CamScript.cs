@@ -29,11 +29,9 @@ public class CamScript : UnityEngine.MonoBehaviour
         if (UnityEngine.PlayerPrefs.HasKey("camPosition"))
         {
             transform.position = PlayerPrefsX.GetVector3("camPosition");
-            UnityEngine.Vector3 vector;
-            UnityEngine.Vector3 vector2 = vector = PlayerPrefsX.GetVector3("camRotation");
-            UnityEngine.Quaternion rotation;
-            UnityEngine.Quaternion rotation2 = rotation = transform.rotation;
-            rotation.eulerAngles = vector;
+            UnityEngine.Vector3 eulerAngles = PlayerPrefsX.GetVector3("camRotation");
+            UnityEngine.Quaternion rotation = transform.rotation;
+            rotation.eulerAngles = eulerAngles;
             transform.rotation = rotation;
             // The distance is read only when camPosition exists. It assumes SaveCamData wrote all
             // three keys together.
@@ -43,17 +41,13 @@ public class CamScript : UnityEngine.MonoBehaviour
         {
             // With no saved view, the camera looks straight down from 13 units up.
             transform.position = new UnityEngine.Vector3(0, 13, 0);
-            UnityEngine.Vector3 vector3;
-            UnityEngine.Vector3 vector4 = vector3 = new UnityEngine.Vector3(90, 0, 0);
-            UnityEngine.Quaternion rotation3;
-            UnityEngine.Quaternion rotation4 = rotation3 = transform.rotation;
-            rotation3.eulerAngles = vector3;
-            transform.rotation = rotation3;
+            UnityEngine.Quaternion rotation = transform.rotation;
+            rotation.eulerAngles = new UnityEngine.Vector3(90, 0, 0);
+            transform.rotation = rotation;
         }
-        UnityEngine.Vector3 eulerAngles;
-        UnityEngine.Vector3 eulerAngles2 = eulerAngles = transform.eulerAngles;
-        x = eulerAngles.y;
-        y = eulerAngles.x;
+        UnityEngine.Vector3 angles = transform.eulerAngles;
+        x = angles.y;
+        y = angles.x;
     }
 
     public virtual void SaveCamData()
@@ -74,14 +68,14 @@ public class CamScript : UnityEngine.MonoBehaviour
         {
             UnityEngine.Touch touch = UnityEngine.Input.GetTouch(0);
             UnityEngine.Touch touch2 = UnityEngine.Input.GetTouch(1);
-            UnityEngine.Vector2 vector = touch.position - touch2.position;
+            UnityEngine.Vector2 spread = touch.position - touch2.position;
             // The finger spread on the previous frame, rebuilt by subtracting each touch's delta
             // from its position.
-            UnityEngine.Vector2 vector2 = touch.position - touch.deltaPosition - (touch2.position - touch2.deltaPosition);
+            UnityEngine.Vector2 previousSpread = touch.position - touch.deltaPosition - (touch2.position - touch2.deltaPosition);
             // A positive value means the fingers spread apart, which zooms in. Spreading by 150
             // pixels moves the camera 1 unit closer.
-            float num = (vector.magnitude - vector2.magnitude) / 150;
-            distance -= num;
+            float zoom = (spread.magnitude - previousSpread.magnitude) / 150;
+            distance -= zoom;
             if (distance > 20f)
                 distance = 20f;
             if (distance < 10f)
@@ -93,10 +87,10 @@ public class CamScript : UnityEngine.MonoBehaviour
             {
                 // Drag speed is scaled by the frame time, so the same swipe turns about the same
                 // angle at any frame rate.
-                float num2 = UnityEngine.Input.touches[0].deltaPosition.x * xSpeed * UnityEngine.Time.deltaTime / 100;
-                float num3 = UnityEngine.Input.touches[0].deltaPosition.y * ySpeed * UnityEngine.Time.deltaTime / 100;
-                x += num2;
-                y -= num3;
+                float turnX = UnityEngine.Input.touches[0].deltaPosition.x * xSpeed * UnityEngine.Time.deltaTime / 100;
+                float turnY = UnityEngine.Input.touches[0].deltaPosition.y * ySpeed * UnityEngine.Time.deltaTime / 100;
+                x += turnX;
+                y -= turnY;
                 // Pitch is held between 70 and 110 degrees, so the camera stays near overhead and
                 // never flips across the pole.
                 if (y > 110)
@@ -105,10 +99,10 @@ public class CamScript : UnityEngine.MonoBehaviour
                     y = 70;
             }
         }
-        UnityEngine.Quaternion quaternion = UnityEngine.Quaternion.Euler(y, x, 0);
-        UnityEngine.Vector3 vector3 = quaternion * new UnityEngine.Vector3(0, 0, -distance) + target;
-        transform.rotation = quaternion;
-        transform.position = vector3;
+        UnityEngine.Quaternion rotation = UnityEngine.Quaternion.Euler(y, x, 0);
+        UnityEngine.Vector3 position = rotation * new UnityEngine.Vector3(0, 0, -distance) + target;
+        transform.rotation = rotation;
+        transform.position = position;
     }
 
     public virtual void Main()

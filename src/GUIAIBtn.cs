@@ -56,7 +56,7 @@ public class GUIAIBtn : UnityEngine.MonoBehaviour
     {
 	// A release only counts as a click when the press began on this button and the pointer has not
 	// left it since.
-	if ((false  == focusThis))
+	if (!focusThis)
 	{
 	    return ;
 	}

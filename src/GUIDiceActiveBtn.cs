@@ -74,7 +74,7 @@ public class GUIDiceActiveBtn : UnityEngine.MonoBehaviour
     {
 	// Releasing after the pointer has left the button does nothing, so the state only flips on a
 	// full click.
-	if ((false  == focusThis))
+	if (!focusThis)
 	{
 	    return ;
 	}
@@ -82,7 +82,7 @@ public class GUIDiceActiveBtn : UnityEngine.MonoBehaviour
 	iTween.ScaleTo(gameObject, new Boo.Lang.Hash{{"scale", orgScale}, {"time", 0.5f}, {"easetype", "easeOutElastic"}});
 	// Each counted click flips the state and swaps the material to match, so thisActive and the
 	// visible material never disagree.
-	if (false == thisActive)
+	if (!thisActive)
 	{
 	    thisActive = true;
 	    this.GetComponent<UnityEngine.Renderer>().material = matActive;

@@ -20,7 +20,6 @@ public class GlobalData : MonoBehaviour
     [NonSerialized] public static Color colorDefault;
     [NonSerialized] public static Color colorDefault50;
     [NonSerialized] public static Color colorDefaultGUI;
-    public GlobalData() {}
     public virtual void Awake()
     {
         colorRed = new Color(1, 0, 0, 1);

@@ -7,7 +7,6 @@ public class GuideBtnScript : MonoBehaviour
     private Color colorDown;
     private Color colorUp;
     private bool _mouseOnThis;
-    public GuideBtnScript() {}
     public virtual void Start()
     {
         this.colorDown = GlobalData.color50Black;
@@ -24,7 +23,7 @@ public class GuideBtnScript : MonoBehaviour
     {
         // Acts only if the press began here and the pointer has not left since, so dragging off a
         // button cancels the click.
-        if (!(_mouseOnThis))
+        if (!_mouseOnThis)
         {
             return;
         }

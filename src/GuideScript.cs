@@ -31,7 +31,6 @@ public class GuideScript : MonoBehaviour
     public Texture2D Pic17;
     private UnityScript.Lang.Array _picArray;
     private int _page = 1;
-    public GuideScript() {}
     public virtual void Start()
     {
         _GUI = (GUIScript)GameObject.Find("GUI").GetComponent(typeof(GUIScript));
@@ -114,8 +113,7 @@ public class GuideScript : MonoBehaviour
         // The new content is set while the page is off screen, so the swap is hidden behind the
         // slide.
         this.DisplayNewData();
-        Vector3 position;
-        Page.transform.position = position = new Vector3(n, Page.transform.position.y, Page.transform.position.z);
+        Page.transform.position = new Vector3(n, Page.transform.position.y, Page.transform.position.z);
         iTween.MoveTo(Page, new Hashtable
         {
             {

@@ -57,7 +57,7 @@ public class PointerScript : MonoBehaviour {
 
 
 		// Truncates to int, so 1.5 becomes 1 and pointers sit one unit above each piece.
-		_pointerY = unchecked((int)PointerY);
+		_pointerY = (int)PointerY;
 		_activePointerObjArray = new UnityScript.Lang.Array ();
 		
 		_baseYPos = GameObject.Find ("StepYStart").transform.position;
@@ -81,11 +81,11 @@ public class PointerScript : MonoBehaviour {
 	public virtual void ShowPointOnPlayer (UnityScript.Lang.Array playerArray) {
 		int index = 0;
 		while (index < playerArray.length) {
-			GameObject player = ((GameObject)(playerArray[index]));
-			GameObject obj = ((GameObject)(UnityEngine.Object.Instantiate(_PlayerPointer, (player.transform.position + new Vector3(0, _pointerY, 0)), Quaternion.identity)));
+			GameObject player = (GameObject)playerArray[index];
+			GameObject obj = (GameObject)UnityEngine.Object.Instantiate(_PlayerPointer, player.transform.position + new Vector3(0, _pointerY, 0), Quaternion.identity);
 			// Added on every copy, so the pointer prefab itself need not carry the script.
 			obj.AddComponent(typeof(PlayerPointerScript));
-			PlayerPointerScript _pointerScript = ((PlayerPointerScript)(obj.GetComponent(typeof(PlayerPointerScript))));
+			PlayerPointerScript _pointerScript = (PlayerPointerScript)obj.GetComponent(typeof(PlayerPointerScript));
 			_pointerScript.target = player;
 			_activePointerObjArray.Add(obj);
 			index++;
@@ -95,7 +95,7 @@ public class PointerScript : MonoBehaviour {
 	public virtual void ClearPlayerPointer () {
 		int c = 0;
 		while (c < _activePointerObjArray.length) {
-			UnityEngine.Object.Destroy(((UnityEngine.Object)(_activePointerObjArray[c])));
+			UnityEngine.Object.Destroy((UnityEngine.Object)_activePointerObjArray[c]);
 			c++;
 		}
 		// Emptied after destroying so the next call starts from an empty list.
@@ -231,8 +231,7 @@ public class PointerScript : MonoBehaviour {
 	public virtual void ShowWinPlayerPointer (GameObject obj) {
 
 
-		GameObject _playerPointer = ((GameObject)(UnityEngine.Object.Instantiate (_WinPlayerPointer, obj.transform.position, Quaternion.identity)));
-		PlayerScript playerScript = (PlayerScript)obj.GetComponent (typeof(PlayerScript));
+		UnityEngine.Object.Instantiate (_WinPlayerPointer, obj.transform.position, Quaternion.identity);
 
 	}
 
@@ -247,9 +246,9 @@ public class PointerScript : MonoBehaviour {
 
 	public virtual void DisplayWinToHomeFX (GameObject obj) {
 		
-		GameObject _winHomeParticle = ((GameObject)(UnityEngine.Object.Instantiate (winToHomeFX, obj.transform.position, Quaternion.identity)));
+		GameObject _winHomeParticle = (GameObject)UnityEngine.Object.Instantiate (winToHomeFX, obj.transform.position, Quaternion.identity);
 		// Uses GetComponent, so the winToHomeFX prefab must already carry PlayerPointerScript.
-		PlayerPointerScript _pointerScript = ((PlayerPointerScript)(_winHomeParticle.GetComponent (typeof(PlayerPointerScript))));
+		PlayerPointerScript _pointerScript = (PlayerPointerScript)_winHomeParticle.GetComponent (typeof(PlayerPointerScript));
 		_pointerScript.target = obj;
 	}
 

@@ -68,14 +68,8 @@ private int _stage = 0;
 		playerRStepIndex = new int[6];
 		playerBStepIndex = new int[6];
 		diceToLaunchArray = new int[6];
-		playerYStepIndex = new int[6];
-		playerGStepIndex = new int[6];
-		playerRStepIndex = new int[6];
-		playerBStepIndex = new int[6];
-		diceToLaunchArray = new int[6];
 		// There are 13 slots so stage numbers 1 to 12 can index the array directly. Only slots 1
 		// to 6 and 10 to 12 are read by this menu.
-		playerStageRanking = new int[13];
 		playerStageRanking = new int[13];
 		Application.targetFrameRate = 60;
 	}
