@@ -63,20 +63,20 @@ public class DiceScript : UnityEngine.MonoBehaviour
     {
         // Finds which local axis points up; the 0.99 threshold allows for float drift after
         // repeated quarter-turns. If no axis matches, the previous diceValue stays.
-        float num = UnityEngine.Vector3.Dot(diceObj.transform.forward, UnityEngine.Vector3.up);
-        if (num > 0.99f)
+        float forwardDot = UnityEngine.Vector3.Dot(diceObj.transform.forward, UnityEngine.Vector3.up);
+        if (forwardDot > 0.99f)
             diceValue = 5;
-        if (num < -0.99f)
+        if (forwardDot < -0.99f)
             diceValue = 2;
-        float num2 = UnityEngine.Vector3.Dot(diceObj.transform.right, UnityEngine.Vector3.up);
-        if (num2 > 0.99f)
+        float rightDot = UnityEngine.Vector3.Dot(diceObj.transform.right, UnityEngine.Vector3.up);
+        if (rightDot > 0.99f)
             diceValue = 4;
-        if (num2 < -0.99f)
+        if (rightDot < -0.99f)
             diceValue = 3;
-        float num3 = UnityEngine.Vector3.Dot(diceObj.transform.up, UnityEngine.Vector3.up);
-        if (num3 > 0.99f)
+        float upDot = UnityEngine.Vector3.Dot(diceObj.transform.up, UnityEngine.Vector3.up);
+        if (upDot > 0.99f)
             diceValue = 6;
-        if (num3 < -0.99f)
+        if (upDot < -0.99f)
             diceValue = 1;
         StartCoroutine_Auto(_FlowControl.DiceOut(diceValue));
     }

@@ -85,7 +85,7 @@ public class GUIScript : MonoBehaviour
         posPopup.y = yPositionPopup;
         popup.transform.position = posPopup;
 
-        PopupMsg = (GameObject)GameObject.Find("PopupMessage");
+        PopupMsg = GameObject.Find("PopupMessage");
     }
 
     /// <summary>
@@ -509,17 +509,17 @@ public class GUIScript : MonoBehaviour
 
         // The rank saved is one plus the first index whose playerAIArray entry is false. It stays
         // 0 when no such entry is found.
-        int __rank = 0;
+        int rank = 0;
         print(isPlayerArray);
         for (int i=0; i<isPlayerArray.length; i++)
             if ( object.Equals(isPlayerArray[i], false) )
             {
-                __rank = i + 1;
+                rank = i + 1;
                 break;
             }
         // The rank is saved before the screen is shown, so it is recorded even if the player quits
         // from the game-over popup.
-        SavePlayerRanking(__rank,GameData._stage);
+        SavePlayerRanking(rank,GameData._stage);
 
         ChangeGameMenuLabel( GameData.language );
         // Fewer than two unfinished colours means there is no game left to continue, so the

@@ -308,9 +308,9 @@ public int AICheck (Array _moveablePlayerArray)  {
 				if(_myPlayer.status=="start" || (_myPlayer.status=="move"&&_cPosIndex<_myPlayer.myStepArray.length-1)){
 					_board= (int)_myPlayer.myStepArray[_cPosIndex];
 					
-					GameObject[] fontObjects = GameObject.FindGameObjectsWithTag("Player");
+					GameObject[] playerObjects = GameObject.FindGameObjectsWithTag("Player");
 
-					foreach (GameObject obj in fontObjects) {
+					foreach (GameObject obj in playerObjects) {
 
 						PlayerScript _thisPlayer=(PlayerScript)obj.GetComponent(typeof(PlayerScript));
 						// A capture counts when any other colour already stands on the board cell
@@ -519,39 +519,39 @@ public void AddStartPlayer (object color, int num)  {
 public void AddWinPlayerToArray (object color)  {
 
 	
-	int _temp=0;
-	int _a;
+	int _rank=0;
+	int _stored;
  	
- 	_a=GameData.playerYStepIndex[5];
- 	if(_a>_temp)_temp=_a;
- 	_a=GameData.playerGStepIndex[5];
- 	if(_a>_temp)_temp=_a;
- 	_a=GameData.playerRStepIndex[5];
- 	if(_a>_temp)_temp=_a;
- 	_a=GameData.playerBStepIndex[5];
- 	if(_a>_temp)_temp=_a;
+ 	_stored=GameData.playerYStepIndex[5];
+ 	if(_stored>_rank)_rank=_stored;
+ 	_stored=GameData.playerGStepIndex[5];
+ 	if(_stored>_rank)_rank=_stored;
+ 	_stored=GameData.playerRStepIndex[5];
+ 	if(_stored>_rank)_rank=_stored;
+ 	_stored=GameData.playerBStepIndex[5];
+ 	if(_stored>_rank)_rank=_stored;
  	
- 	_temp++;
+ 	_rank++;
 	
-	if (object.Equals(color, "yellow"))  GameData.playerYStepIndex[5]=_temp;
-	if (object.Equals(color, "green"))  GameData.playerGStepIndex[5]=_temp;
-	if (object.Equals(color, "red")) GameData.playerRStepIndex[5]=_temp;
-	if (object.Equals(color, "blue")) GameData.playerBStepIndex[5]=_temp;
+	if (object.Equals(color, "yellow"))  GameData.playerYStepIndex[5]=_rank;
+	if (object.Equals(color, "green"))  GameData.playerGStepIndex[5]=_rank;
+	if (object.Equals(color, "red")) GameData.playerRStepIndex[5]=_rank;
+	if (object.Equals(color, "blue")) GameData.playerBStepIndex[5]=_rank;
 }
 
 public bool CheckNextPlayerIfWin (object color ) {
-	int _temp;
-	_temp=GameData.playerYStepIndex[5];
-	if (object.Equals(color, "yellow")  &&_temp>0) return true;
+	int _rank;
+	_rank=GameData.playerYStepIndex[5];
+	if (object.Equals(color, "yellow")  &&_rank>0) return true;
 	
-	_temp=GameData.playerGStepIndex[5];
-	if (object.Equals(color, "green")  &&_temp>0) return true;
+	_rank=GameData.playerGStepIndex[5];
+	if (object.Equals(color, "green")  &&_rank>0) return true;
 
-	_temp=GameData.playerRStepIndex[5];
-	if (object.Equals(color, "red")  &&_temp>0) return true;
+	_rank=GameData.playerRStepIndex[5];
+	if (object.Equals(color, "red")  &&_rank>0) return true;
 
-	_temp=GameData.playerBStepIndex[5];
-	if (object.Equals(color, "blue")  &&_temp>0) return true;
+	_rank=GameData.playerBStepIndex[5];
+	if (object.Equals(color, "blue")  &&_rank>0) return true;
 
 	return false;
 }
