@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 [Serializable]
@@ -45,15 +44,15 @@ public class GuideScript : MonoBehaviour
         _FlowControl.SoundPlay("btn");
         // Each name is tested separately; a name matching none still plays the sound but does
         // nothing else.
-        if (RuntimeServices.EqualityOperator(name, "GuideBtnNext"))
+        if (object.Equals(name, "GuideBtnNext"))
         {
             this.StartCoroutine(this.ChangePage(1));
         }
-        if (RuntimeServices.EqualityOperator(name, "GuideBtnPrev"))
+        if (object.Equals(name, "GuideBtnPrev"))
         {
             this.StartCoroutine(this.ChangePage(-1));
         }
-        if (RuntimeServices.EqualityOperator(name, "GuideBtnClose"))
+        if (object.Equals(name, "GuideBtnClose"))
         {
             _GUI.GuideClose();
         }
@@ -137,15 +136,15 @@ public class GuideScript : MonoBehaviour
         {
             // Arrays are zero-based while _page runs from 1, so page 1 reads index 0 and page 17
             // reads index 16.
-            Header.text = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(GlobalLanguage.GuideHeaderArray_c[_page - 1], typeof(string));
-            Text.text = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(GlobalLanguage.GuideTextArray_c[_page - 1], typeof(string));
+            Header.text = (string)GlobalLanguage.GuideHeaderArray_c[_page - 1];
+            Text.text = (string)GlobalLanguage.GuideTextArray_c[_page - 1];
         }
         else
         {
-            Header.text = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(GlobalLanguage.GuideHeaderArray_e[_page - 1], typeof(string));
-            Text.text = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(GlobalLanguage.GuideTextArray_e[_page - 1], typeof(string));
+            Header.text = (string)GlobalLanguage.GuideHeaderArray_e[_page - 1];
+            Text.text = (string)GlobalLanguage.GuideTextArray_e[_page - 1];
         }
-        Pic.texture = (Texture)Boo.Lang.Runtime.RuntimeServices.Coerce(_picArray[_page - 1], typeof(Texture));
+        Pic.texture = (Texture)_picArray[_page - 1];
     }
     public virtual void Main() {}
 }

@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 using UnityEngine;
 
 /// <summary>
