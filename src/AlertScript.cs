@@ -90,69 +90,69 @@ public class AlertScript : UnityEngine.MonoBehaviour
         DefinePlayerTexture(player);
         if (msg == "crash")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_crash;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_crash;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_crash_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_crash_c;
         if (msg == "pass")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_pass;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_pass;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_pass_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_pass_c;
         if (msg == "extra")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_extra;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_extra;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_extra_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_extra_c;
         if (msg == "retreat")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_retreat;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_retreat;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_retreat_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_retreat_c;
         if (msg == "accomplish")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_accomplish;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_accomplish;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_accomplish_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_accomplish_c;
         if (msg == "3dview")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_3dview_e;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_3dview_e;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_3dview_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_3dview_c;
         if (msg == "topview")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_topview_e;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_topview_e;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_topview_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_topview_c;
         if (msg == "viewlock")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_viewlock_e;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_viewlock_e;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_viewlock_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_viewlock_c;
         if (msg == "viewunlock")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_viewunlock_e;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_viewunlock_e;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_viewunlock_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_viewunlock_c;
         if (msg == "soundon")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_soundon_e;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_soundon_e;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_soundon_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_soundon_c;
         if (msg == "soundoff")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_soundoff_e;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_soundoff_e;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_soundoff_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_soundoff_c;
         // Language alerts ignore lang and always show in the language just chosen.
         if (msg == "chinese")
-            ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_language_c;
+            ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_language_c;
         if (msg == "english")
-            ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_language_e;
+            ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_language_e;
         if (msg == "start")
             if (lang == "english")
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_start_e;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_start_e;
             else
-                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = warning_setting_start_c;
+                ((UnityEngine.GUITexture)AlertMessage.GetComponent(typeof(UnityEngine.GUITexture))).texture = warning_setting_start_c;
         // The show tween has no time set, so it runs for iTween's default duration.
         Boo.Lang.Hash showArgs = new Boo.Lang.Hash();
         showArgs.Add("y", _alertShowY);
@@ -175,14 +175,14 @@ public class AlertScript : UnityEngine.MonoBehaviour
     {
         if (p != "setting")
         {
-            if (p == "yellow") ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = BackgroundYellow;
-            if (p == "green") ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = BackgroundGreen;
-            if (p == "red") ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = BackgroundRed;
-            if (p == "blue") ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = BackgroundBlue;
+            if (p == "yellow") ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).texture = BackgroundYellow;
+            if (p == "green") ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).texture = BackgroundGreen;
+            if (p == "red") ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).texture = BackgroundRed;
+            if (p == "blue") ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).texture = BackgroundBlue;
         }
         else
         {
-            ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).guiTexture.texture = BackgroundSetting;
+            ((UnityEngine.GUITexture)AlertBackground.GetComponent(typeof(UnityEngine.GUITexture))).texture = BackgroundSetting;
         }
     }
 

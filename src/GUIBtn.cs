@@ -14,26 +14,26 @@ public class GUIBtn : MonoBehaviour{
 	public void  Start (){
 		colorDown=GlobalData.color50Black;
 		colorUp=GlobalData.colorDefault;
-		((GUITexture)GetComponent(typeof(GUITexture))).guiTexture.color=colorUp;
+		((GUITexture)GetComponent(typeof(GUITexture))).color=colorUp;
 		_GUIScript=(GUIScript)GameObject.Find("GUI").GetComponent(typeof(GUIScript));        
 		
 		}
 		
 	public void OnMouseDown (){
 		_mouseOnThis=true;
-		((GUITexture)GetComponent(typeof(GUITexture))).guiTexture.color=colorDown;
+		((GUITexture)GetComponent(typeof(GUITexture))).color=colorDown;
 		}
 		
 	public void OnMouseUp (){
 		// Moving off the button cancels the click, so the release alone does not fire it.
 		if(_mouseOnThis==false)return;
 		_GUIScript.BtnClicked(name);
-		((GUITexture)GetComponent(typeof(GUITexture))).guiTexture.color=colorUp;
+		((GUITexture)GetComponent(typeof(GUITexture))).color=colorUp;
 	}
 	
 	public void OnMouseExit () {
 		_mouseOnThis=false;
-		((GUITexture)GetComponent(typeof(GUITexture))).guiTexture.color=colorUp;
+		((GUITexture)GetComponent(typeof(GUITexture))).color=colorUp;
 	}
 	
 	public void Main() {}

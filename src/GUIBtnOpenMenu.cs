@@ -17,7 +17,7 @@ public class GUIBtnOpenMenu : MonoBehaviour
 	public virtual void Start ()
 	{
 		_GUIScript = GameObject.Find("GUI").GetComponent(typeof(GUIScript)) as GUIScript;
-		(GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texNormal;
+		(GetComponent(typeof(GUITexture)) as GUITexture).texture = texNormal;
 		// Rest and pressed x positions; pressing shifts the button 0.01 left, so a button at x
 		// 0.90 moves to 0.89.
 		_ox = transform.position.x;
@@ -85,12 +85,12 @@ public class GUIBtnOpenMenu : MonoBehaviour
 		if ( myActive )
 		{
 			myActive = false;
-			(GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texNormal;
+			(GetComponent(typeof(GUITexture)) as GUITexture).texture = texNormal;
 		}
 		else
 		{
 			myActive = true;
-			(GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texActive;
+			(GetComponent(typeof(GUITexture)) as GUITexture).texture = texActive;
 		}
 	} // ***************************************** ChangeActive <
 

@@ -18,8 +18,8 @@ public class GUIBtnSpeed : MonoBehaviour
 	{
 		// Any value other than "fast" shows the normal texture, so an unset or unknown speed
 		// counts as normal.
-		if ( GameData.speed == "fast" ) { (GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texFast; }
-		else { (GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texNormal; }
+		if ( GameData.speed == "fast" ) { (GetComponent(typeof(GUITexture)) as GUITexture).texture = texFast; }
+		else { (GetComponent(typeof(GUITexture)) as GUITexture).texture = texNormal; }
 		
 		_ox = transform.position.x;
 		_nx = _ox - 0.01f;
@@ -68,12 +68,12 @@ public class GUIBtnSpeed : MonoBehaviour
 		if ( GameData.speed == "fast" )
 		{
 			GameData.speed = "normal";
-			(GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texNormal;
+			(GetComponent(typeof(GUITexture)) as GUITexture).texture = texNormal;
 		}
 		else
 		{
 			GameData.speed = "fast";
-			(GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texFast;
+			(GetComponent(typeof(GUITexture)) as GUITexture).texture = texFast;
 		}
 		// Saved right away so the chosen speed lasts into the next session.
 		PlayerPrefs.SetString( "speed", GameData.speed );

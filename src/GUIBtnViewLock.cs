@@ -17,8 +17,8 @@ public class GUIBtnViewLock : MonoBehaviour
 	public virtual void Initial ()
 	{
 		// Only "no" counts as unlocked; any other value, unset included, shows the locked texture.
-		if ( GameData.viewLock == "no" ) { (GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texUnlock; }
-		else { (GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texLocked; }
+		if ( GameData.viewLock == "no" ) { (GetComponent(typeof(GUITexture)) as GUITexture).texture = texUnlock; }
+		else { (GetComponent(typeof(GUITexture)) as GUITexture).texture = texLocked; }
 		
 		_ox = transform.position.x;
 		_nx = _ox - 0.01f;
@@ -67,12 +67,12 @@ public class GUIBtnViewLock : MonoBehaviour
 		if ( GameData.viewLock == "no" )
 		{
 			GameData.viewLock = "yes";
-			(GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texLocked;
+			(GetComponent(typeof(GUITexture)) as GUITexture).texture = texLocked;
 		}
 		else
 		{
 			GameData.viewLock = "no";
-			(GetComponent(typeof(GUITexture)) as GUITexture).guiTexture.texture = texUnlock;
+			(GetComponent(typeof(GUITexture)) as GUITexture).texture = texUnlock;
 		}
 		// Saved right away so the view lock lasts into the next session.
 		PlayerPrefs.SetString( "viewlock", GameData.viewLock );

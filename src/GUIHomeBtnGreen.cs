@@ -16,11 +16,11 @@ public class GUIHomeBtnGreen : MonoBehaviour {
         colorUp = GlobalData.colorLightGreen;
 
         _HomeScript = (HomeScript) GameObject.Find("Scripts").GetComponent(typeof(HomeScript));
-        ((Renderer) GetComponent(typeof(Renderer))).renderer.material.color = colorUp;
+        ((Renderer) GetComponent(typeof(Renderer))).material.color = colorUp;
     }
 
     public virtual void OnMouseDown (){
-        ((Renderer) GetComponent(typeof(Renderer))).renderer.material.color = colorDown;
+        ((Renderer) GetComponent(typeof(Renderer))).material.color = colorDown;
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ public class GUIHomeBtnGreen : MonoBehaviour {
     /// open.
     /// </summary>
     public virtual void OnMouseUp (){
-        ((Renderer) GetComponent(typeof(Renderer))).renderer.material.color = colorUp;
+        ((Renderer) GetComponent(typeof(Renderer))).material.color = colorUp;
         _HomeScript.Clicked(this.name);
     }
 }

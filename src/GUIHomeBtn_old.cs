@@ -17,18 +17,18 @@ public class GUIHomeBtn_old : MonoBehaviour {
         colorUp = GlobalData.colorDefaultGUI;
 
         _HomeScript = (HomeScript) GameObject.Find("Scripts").GetComponent(typeof(HomeScript));
-        ((Renderer) GetComponent(typeof(Renderer))).renderer.material.color = colorUp;
+        ((Renderer) GetComponent(typeof(Renderer))).material.color = colorUp;
     }
 
     public virtual void OnMouseDown (){
-        ((Renderer) GetComponent(typeof(Renderer))).renderer.material.color = colorDown;
+        ((Renderer) GetComponent(typeof(Renderer))).material.color = colorDown;
     }
 
     /// <summary>
     /// Clicked fires on every release, whatever the popup state.
     /// </summary>
     public virtual void OnMouseUp (){
-        ((Renderer) GetComponent(typeof(Renderer))).renderer.material.color = colorUp;
+        ((Renderer) GetComponent(typeof(Renderer))).material.color = colorUp;
         _HomeScript.Clicked(this.name);
     }
 }

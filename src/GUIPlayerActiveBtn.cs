@@ -59,17 +59,17 @@ public class GUIPlayerActiveBtn : MonoBehaviour {
     public virtual void ChangePlayer (string p){
         if(p == "player"){
             thisPlayer = "player";
-            thisLabel.GetComponent(typeof(Renderer)).renderer.material = matPlayer;
+            ((Renderer) thisLabel.GetComponent(typeof(Renderer))).material = matPlayer;
         }
 
         if(p== "computer"){
             thisPlayer = "computer";
-            thisLabel.GetComponent(typeof(Renderer)).renderer.material = matComputer;
+            ((Renderer) thisLabel.GetComponent(typeof(Renderer))).material = matComputer;
         }
 
         if(p== "none"){
             thisPlayer = "none";
-            thisLabel.GetComponent(typeof(Renderer)).renderer.material = matNone;
+            ((Renderer) thisLabel.GetComponent(typeof(Renderer))).material = matNone;
         }
     }
     

@@ -196,13 +196,13 @@ public class GUIScript : MonoBehaviour
 
         ChangeGameMenuLabel(GameData.language);
         if (GameData.sound == "yes")
-            GameObject.Find("BtnSound").GetComponent<GUITexture>().guiTexture.texture = btnTexSoundOn;
+            GameObject.Find("BtnSound").GetComponent<GUITexture>().texture = btnTexSoundOn;
         else
-            GameObject.Find("BtnSound").GetComponent<GUITexture>().guiTexture.texture = btnTexSoundOff;
+            GameObject.Find("BtnSound").GetComponent<GUITexture>().texture = btnTexSoundOff;
         if (GameData.language == "english")
-            GameObject.Find("BtnLanguage").GetComponent<GUITexture>().guiTexture.texture = BtnLangEnglish;
+            GameObject.Find("BtnLanguage").GetComponent<GUITexture>().texture = BtnLangEnglish;
         else
-            GameObject.Find("BtnLanguage").GetComponent<GUITexture>().guiTexture.texture = BtnLangChinese;
+            GameObject.Find("BtnLanguage").GetComponent<GUITexture>().texture = BtnLangChinese;
 
         DisplayAI();
 
@@ -233,31 +233,31 @@ public class GUIScript : MonoBehaviour
         // labels.
         if ( object.Equals(lang, "chinese") )
         {
-            GameObject.Find("menulabel_close").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_close_c;
-            GameObject.Find("menulabel_guide").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_guide_c;
-            GameObject.Find("menulabel_language").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_language_c;
-            GameObject.Find("menulabel_quit").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_quit_c;
-            GameObject.Find("menulabel_rate").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_rate_c;
-            GameObject.Find("menulabel_sound").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_sound_c;
-            GameObject.Find("menulabel_AI").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_AI_c;
+            GameObject.Find("menulabel_close").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_close_c;
+            GameObject.Find("menulabel_guide").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_guide_c;
+            GameObject.Find("menulabel_language").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_language_c;
+            GameObject.Find("menulabel_quit").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_quit_c;
+            GameObject.Find("menulabel_rate").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_rate_c;
+            GameObject.Find("menulabel_sound").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_sound_c;
+            GameObject.Find("menulabel_AI").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_AI_c;
             
             // Game Over //       
-            GameObject.Find("menulabel_continueGO").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_continue_c;
-            GameObject.Find("menulabel_quitGO").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_quit_c;
+            GameObject.Find("menulabel_continueGO").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_continue_c;
+            GameObject.Find("menulabel_quitGO").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_quit_c;
         }
         else
         {
-            GameObject.Find("menulabel_close").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_close_e;
-            GameObject.Find("menulabel_guide").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_guide_e;
-            GameObject.Find("menulabel_language").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_language_e;
-            GameObject.Find("menulabel_quit").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_quit_e;
-            GameObject.Find("menulabel_rate").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_rate_e;
-            GameObject.Find("menulabel_sound").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_sound_e;
-            GameObject.Find("menulabel_AI").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_AI_e;
+            GameObject.Find("menulabel_close").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_close_e;
+            GameObject.Find("menulabel_guide").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_guide_e;
+            GameObject.Find("menulabel_language").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_language_e;
+            GameObject.Find("menulabel_quit").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_quit_e;
+            GameObject.Find("menulabel_rate").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_rate_e;
+            GameObject.Find("menulabel_sound").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_sound_e;
+            GameObject.Find("menulabel_AI").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_AI_e;
             
             // Game Over //       
-            GameObject.Find("menulabel_continueGO").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_continue_e;
-            GameObject.Find("menulabel_quitGO").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_quit_e;
+            GameObject.Find("menulabel_continueGO").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_continue_e;
+            GameObject.Find("menulabel_quitGO").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_quit_e;
         }
 
         // The block above sets a generic AI label. DisplayAI runs afterwards to replace it with
@@ -289,29 +289,29 @@ public class GUIScript : MonoBehaviour
     {
         if ( GameData.AI == "hard" )
         {
-            GameObject.Find("BtnAI").GetComponent<GUITexture>().guiTexture.texture = btnTexAIHard;
+            GameObject.Find("BtnAI").GetComponent<GUITexture>().texture = btnTexAIHard;
             if ( GameData.language == "chinese" )
-                GameObject.Find("menulabel_AI").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_AI_Hard_c;
+                GameObject.Find("menulabel_AI").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_AI_Hard_c;
             else 
-                GameObject.Find("menulabel_AI").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_AI_Hard_e;
+                GameObject.Find("menulabel_AI").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_AI_Hard_e;
         }
         else
         {
             if ( GameData.AI == "normal" )
             {
-                GameObject.Find("BtnAI").GetComponent<GUITexture>().guiTexture.texture = btnTexAINormal;
+                GameObject.Find("BtnAI").GetComponent<GUITexture>().texture = btnTexAINormal;
                 if ( GameData.language == "chinese" )
-                    GameObject.Find("menulabel_AI").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_AI_Normal_c;
+                    GameObject.Find("menulabel_AI").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_AI_Normal_c;
                 else 
-                    GameObject.Find("menulabel_AI").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_AI_Normal_e;
+                    GameObject.Find("menulabel_AI").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_AI_Normal_e;
             }
             else
             {
                 if ( GameData.language == "chinese" )
-                    GameObject.Find("menulabel_AI").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_AI_Easy_c;
+                    GameObject.Find("menulabel_AI").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_AI_Easy_c;
                 else 
-                    GameObject.Find("menulabel_AI").GetComponent<GUIText>().guiText.text = GlobalLanguage.GameMenu_AI_Easy_e;
-                GameObject.Find("BtnAI").GetComponent<GUITexture>().guiTexture.texture = btnTexAIEasy;
+                    GameObject.Find("menulabel_AI").GetComponent<GUIText>().text = GlobalLanguage.GameMenu_AI_Easy_e;
+                GameObject.Find("BtnAI").GetComponent<GUITexture>().texture = btnTexAIEasy;
             }
         }
     }
@@ -326,7 +326,7 @@ public class GUIScript : MonoBehaviour
             // AudioListener.volume mutes or unmutes all audio. The "sound" string only records the
             // choice.
             AudioListener.volume = 1;
-            GameObject.Find("BtnSound").GetComponent<GUITexture>().guiTexture.texture = btnTexSoundOn;
+            GameObject.Find("BtnSound").GetComponent<GUITexture>().texture = btnTexSoundOn;
             StartCoroutine(_Alert.DisplayAlert("soundon","setting",GameData.language));
         }
         else
@@ -334,7 +334,7 @@ public class GUIScript : MonoBehaviour
             GameData.sound = "no";
             PlayerPrefs.SetString("sound","no");
             AudioListener.volume = 0;
-            GameObject.Find("BtnSound").GetComponent<GUITexture>().guiTexture.texture = btnTexSoundOff;
+            GameObject.Find("BtnSound").GetComponent<GUITexture>().texture = btnTexSoundOff;
             StartCoroutine(_Alert.DisplayAlert("soundoff","setting",GameData.language));
         }
         PlayerPrefs.Save();
@@ -349,7 +349,7 @@ public class GUIScript : MonoBehaviour
             GameData.language = "chinese";
             ChangeGameMenuLabel( GameData.language );
             PlayerPrefs.SetString("language","chinese");
-            GameObject.Find("BtnLanguage").GetComponent<GUITexture>().guiTexture.texture = BtnLangChinese;
+            GameObject.Find("BtnLanguage").GetComponent<GUITexture>().texture = BtnLangChinese;
             StartCoroutine(_Alert.DisplayAlert("chinese","setting",GameData.language));
         }
         else
@@ -357,7 +357,7 @@ public class GUIScript : MonoBehaviour
             GameData.language = "english";
             ChangeGameMenuLabel( GameData.language );
             PlayerPrefs.SetString("language","english");
-            GameObject.Find("BtnLanguage").GetComponent<GUITexture>().guiTexture.texture = BtnLangEnglish;
+            GameObject.Find("BtnLanguage").GetComponent<GUITexture>().texture = BtnLangEnglish;
             StartCoroutine(_Alert.DisplayAlert("english","setting",GameData.language));
         }
         PlayerPrefs.Save();
@@ -495,17 +495,17 @@ public class GUIScript : MonoBehaviour
                 }
             }   
         }
-        rank1.GetComponent<GUITexture>().guiTexture.texture = playerRankArray[0];
-        rank2.GetComponent<GUITexture>().guiTexture.texture = playerRankArray[1];
-        rank3.GetComponent<GUITexture>().guiTexture.texture = playerRankArray[2];
-        rank4.GetComponent<GUITexture>().guiTexture.texture = playerRankArray[3];
+        rank1.GetComponent<GUITexture>().texture = playerRankArray[0];
+        rank2.GetComponent<GUITexture>().texture = playerRankArray[1];
+        rank3.GetComponent<GUITexture>().texture = playerRankArray[2];
+        rank4.GetComponent<GUITexture>().texture = playerRankArray[3];
 
         // Rank texts for absent colours are not written, so they keep whatever text they already
         // had.
-        if ( scoreArray[3] != -1 ) rankTxt1.GetComponent<GUIText>().guiText.text = scoreArray[3].ToString();
-        if ( scoreArray[2] != -1 ) rankTxt2.GetComponent<GUIText>().guiText.text = scoreArray[2].ToString();
-        if ( scoreArray[1] != -1 ) rankTxt3.GetComponent<GUIText>().guiText.text = scoreArray[1].ToString();
-        if ( scoreArray[0] != -1 ) rankTxt4.GetComponent<GUIText>().guiText.text = scoreArray[0].ToString();
+        if ( scoreArray[3] != -1 ) rankTxt1.GetComponent<GUIText>().text = scoreArray[3].ToString();
+        if ( scoreArray[2] != -1 ) rankTxt2.GetComponent<GUIText>().text = scoreArray[2].ToString();
+        if ( scoreArray[1] != -1 ) rankTxt3.GetComponent<GUIText>().text = scoreArray[1].ToString();
+        if ( scoreArray[0] != -1 ) rankTxt4.GetComponent<GUIText>().text = scoreArray[0].ToString();
 
         // The rank saved is one plus the first index whose playerAIArray entry is false. It stays
         // 0 when no such entry is found.

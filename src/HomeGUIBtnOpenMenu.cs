@@ -26,19 +26,19 @@ public class HomeGUIBtnOpenMenu : MonoBehaviour
 		
 		_GUIScript = (GUIScript)GameObject.Find("GUI").GetComponent(typeof(GUIScript));
 		
-		GetComponent<GUITexture>().guiTexture.color = colorUp;
+		GetComponent<GUITexture>().color = colorUp;
 	}
 
 	public void OnMouseDown ()
 	{
-		GetComponent<GUITexture>().guiTexture.color = colorDown;
+		GetComponent<GUITexture>().color = colorDown;
 		print("MenuOpenBtn clicked");
 	}
 	
 	public void OnMouseUp ()
 	{
 		if (GameData.popupIsOpen) {
-			GetComponent<GUITexture>().guiTexture.color = myActive ? colorActive : colorUp;
+			GetComponent<GUITexture>().color = myActive ? colorActive : colorUp;
 			return;
 		}
 		
@@ -56,10 +56,10 @@ public class HomeGUIBtnOpenMenu : MonoBehaviour
 	public void ChangeActive () {
 		if ( myActive ) {
 			myActive = false;
-			GetComponent<GUITexture>().guiTexture.color = colorUp;
+			GetComponent<GUITexture>().color = colorUp;
 		}else {
 			myActive = true;
-			GetComponent<GUITexture>().guiTexture.color = colorActive;
+			GetComponent<GUITexture>().color = colorActive;
 		}
 	}
 	

@@ -15,13 +15,13 @@ public class HomePopUpBtn : MonoBehaviour {
         colorDown = GlobalData.color50Black;
         colorUp = GlobalData.colorDefault;
 
-        ((GUITexture) GetComponent(typeof(GUITexture))).guiTexture.color = colorUp;
+        ((GUITexture) GetComponent(typeof(GUITexture))).color = colorUp;
         _HomePopup = (HomePopup) GameObject.Find("Popup").GetComponent(typeof(HomePopup));
     }
 
     public virtual void OnMouseDown (){
         print("mousedown");
-        ((GUITexture) GetComponent(typeof(GUITexture))).guiTexture.color = colorDown;
+        ((GUITexture) GetComponent(typeof(GUITexture))).color = colorDown;
     }
 
     /// <summary>
@@ -29,6 +29,6 @@ public class HomePopUpBtn : MonoBehaviour {
     /// </summary>
     public virtual void OnMouseUp (){
         _HomePopup.BtnClicked(this.name);
-        ((GUITexture) GetComponent(typeof(GUITexture))).guiTexture.color = colorUp;
+        ((GUITexture) GetComponent(typeof(GUITexture))).color = colorUp;
     }
 }

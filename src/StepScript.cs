@@ -28,34 +28,34 @@ public class StepScript : MonoBehaviour {
 	     // 60 that is Step1 to Step59.
 	     for(int i = 1; i < GameData.totalStep; i++){
 	       GameObject plane = GameObject.Find("Step"+i+"/Box");
-	       Renderer renderer_ =(Renderer) plane.GetComponent(typeof(Renderer));
+	       Renderer boxRenderer =(Renderer) plane.GetComponent(typeof(Renderer));
 	       // Matching is exact and case-sensitive; any other string leaves the square's material
 	       // unchanged.
 	       if(GameData.stepColorArray[i] == "blue")
-            renderer_.renderer.material = matBlue;
+            boxRenderer.material = matBlue;
 	       if(GameData.stepColorArray[i] == "yellow")
-            renderer_.renderer.material = matYellow;
+            boxRenderer.material = matYellow;
 	       if(GameData.stepColorArray[i] == "green")
-            renderer_.renderer.material = matGreen;
+            boxRenderer.material = matGreen;
 	       if(GameData.stepColorArray[i] == "red")
-            renderer_.renderer.material = matRed;
+            boxRenderer.material = matRed;
            	
-	     ((Renderer) GameObject.Find("PlayerY1/Box").GetComponent(typeof(Renderer))).renderer.material = matYellowD;
-	     ((Renderer) GameObject.Find("PlayerY2/Box").GetComponent(typeof(Renderer))).renderer.material = matYellowD;
-	     ((Renderer) GameObject.Find("PlayerY3/Box").GetComponent(typeof(Renderer))).renderer.material = matYellowD;
-	     ((Renderer) GameObject.Find("PlayerY4/Box").GetComponent(typeof(Renderer))).renderer.material = matYellowD;
-	     ((Renderer) GameObject.Find("PlayerG1/Box").GetComponent(typeof(Renderer))).renderer.material = matGreenD;
-	     ((Renderer) GameObject.Find("PlayerG2/Box").GetComponent(typeof(Renderer))).renderer.material = matGreenD;
-	     ((Renderer) GameObject.Find("PlayerG3/Box").GetComponent(typeof(Renderer))).renderer.material = matGreenD;
-	     ((Renderer) GameObject.Find("PlayerG4/Box").GetComponent(typeof(Renderer))).renderer.material = matGreenD;
-	     ((Renderer) GameObject.Find("PlayerR1/Box").GetComponent(typeof(Renderer))).renderer.material = matRedD;
-	     ((Renderer) GameObject.Find("PlayerR2/Box").GetComponent(typeof(Renderer))).renderer.material = matRedD;
-	     ((Renderer) GameObject.Find("PlayerR3/Box").GetComponent(typeof(Renderer))).renderer.material = matRedD;
-	     ((Renderer) GameObject.Find("PlayerR4/Box").GetComponent(typeof(Renderer))).renderer.material = matRedD;
-	     ((Renderer) GameObject.Find("PlayerB1/Box").GetComponent(typeof(Renderer))).renderer.material = matBlueD;
-	     ((Renderer) GameObject.Find("PlayerB2/Box").GetComponent(typeof(Renderer))).renderer.material = matBlueD;
-	     ((Renderer) GameObject.Find("PlayerB3/Box").GetComponent(typeof(Renderer))).renderer.material = matBlueD;
-	     ((Renderer) GameObject.Find("PlayerB4/Box").GetComponent(typeof(Renderer))).renderer.material = matBlueD;         
+	     ((Renderer) GameObject.Find("PlayerY1/Box").GetComponent(typeof(Renderer))).material = matYellowD;
+	     ((Renderer) GameObject.Find("PlayerY2/Box").GetComponent(typeof(Renderer))).material = matYellowD;
+	     ((Renderer) GameObject.Find("PlayerY3/Box").GetComponent(typeof(Renderer))).material = matYellowD;
+	     ((Renderer) GameObject.Find("PlayerY4/Box").GetComponent(typeof(Renderer))).material = matYellowD;
+	     ((Renderer) GameObject.Find("PlayerG1/Box").GetComponent(typeof(Renderer))).material = matGreenD;
+	     ((Renderer) GameObject.Find("PlayerG2/Box").GetComponent(typeof(Renderer))).material = matGreenD;
+	     ((Renderer) GameObject.Find("PlayerG3/Box").GetComponent(typeof(Renderer))).material = matGreenD;
+	     ((Renderer) GameObject.Find("PlayerG4/Box").GetComponent(typeof(Renderer))).material = matGreenD;
+	     ((Renderer) GameObject.Find("PlayerR1/Box").GetComponent(typeof(Renderer))).material = matRedD;
+	     ((Renderer) GameObject.Find("PlayerR2/Box").GetComponent(typeof(Renderer))).material = matRedD;
+	     ((Renderer) GameObject.Find("PlayerR3/Box").GetComponent(typeof(Renderer))).material = matRedD;
+	     ((Renderer) GameObject.Find("PlayerR4/Box").GetComponent(typeof(Renderer))).material = matRedD;
+	     ((Renderer) GameObject.Find("PlayerB1/Box").GetComponent(typeof(Renderer))).material = matBlueD;
+	     ((Renderer) GameObject.Find("PlayerB2/Box").GetComponent(typeof(Renderer))).material = matBlueD;
+	     ((Renderer) GameObject.Find("PlayerB3/Box").GetComponent(typeof(Renderer))).material = matBlueD;
+	     ((Renderer) GameObject.Find("PlayerB4/Box").GetComponent(typeof(Renderer))).material = matBlueD;         
 	     }
 	}
 }
