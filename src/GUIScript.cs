@@ -456,9 +456,9 @@ public class GUIScript : MonoBehaviour
         scoreArray.Sort();
         
         List<Texture2D> playerRankArray = new List<Texture2D>();
-        UnityScript.Lang.Array isPlayerArray = new UnityScript.Lang.Array();
+        UnityScript.Lang.Array isAIArray = new UnityScript.Lang.Array();
         // Each pass ranks the first colour, yellow, green, red, blue, with that score and no rank
-        // yet, so colours on one score take one place each. isPlayerArray gets no entry for -1
+        // yet, so colours on one score take one place each. isAIArray gets no entry for -1
         // scores, so its indices follow the ranked colours, not the -1 slots.
         bool[] ranked = new bool[4];
         for (int i=3; i>-1; i--)
@@ -473,25 +473,25 @@ public class GUIScript : MonoBehaviour
                 {
                     ranked[0] = true;
                     playerRankArray.Add(iconYellow);
-                    isPlayerArray.Add(GameData.playerAIArray[0]);
+                    isAIArray.Add(GameData.playerAIArray[0]);
                 }
                 else if ( score == gScore && !ranked[1] )
                 {
                     ranked[1] = true;
                     playerRankArray.Add(iconGreen);
-                    isPlayerArray.Add(GameData.playerAIArray[1]);
+                    isAIArray.Add(GameData.playerAIArray[1]);
                 }
                 else if ( score == rScore && !ranked[2] )
                 {
                     ranked[2] = true;
                     playerRankArray.Add(iconRed);
-                    isPlayerArray.Add(GameData.playerAIArray[2]);
+                    isAIArray.Add(GameData.playerAIArray[2]);
                 }
                 else if ( score == bScore && !ranked[3] )
                 {
                     ranked[3] = true;
                     playerRankArray.Add(iconBlue);
-                    isPlayerArray.Add(GameData.playerAIArray[3]); 
+                    isAIArray.Add(GameData.playerAIArray[3]); 
                 }
             }   
         }
@@ -510,9 +510,9 @@ public class GUIScript : MonoBehaviour
         // The rank saved is one plus the first index whose playerAIArray entry is false. It stays
         // 0 when no such entry is found.
         int rank = 0;
-        print(isPlayerArray);
-        for (int i=0; i<isPlayerArray.length; i++)
-            if ( object.Equals(isPlayerArray[i], false) )
+        print(isAIArray);
+        for (int i=0; i<isAIArray.length; i++)
+            if ( object.Equals(isAIArray[i], false) )
             {
                 rank = i + 1;
                 break;
