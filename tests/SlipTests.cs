@@ -2,7 +2,10 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The three slips of issue 5, each through the start.</summary>
+/// <summary>
+/// Slips in whose turn the computer plays, a flight near a route's end and tied ranks, each through
+/// the start.
+/// </summary>
 public class SlipTests
 {
 	[Fact]
